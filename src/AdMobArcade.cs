@@ -1,0 +1,2 @@
+public class AdMobArcade : AdMobTrigger<AdMobArcade> {
+}

@@ -1,0 +1,2 @@
+public class AdMobBananas : AdMobTrigger<AdMobBananas> {
+}

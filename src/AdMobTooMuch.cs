@@ -1,0 +1,2 @@
+public class AdMobTooMuch : AdMobTrigger<AdMobTooMuch> {
+}
