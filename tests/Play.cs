@@ -35,24 +35,29 @@ public abstract class Play
 		Loop.Frame ();
 	}
 
-	/// <summary>Takes the spawner out, with what it dropped, so only a test's own items fall.</summary>
-	protected static void Quiet ()
+	/// <summary>Loads a mode without its spawner, so only a test's own items fall.</summary>
+	protected static T Quiet<T> (string scene) where T : Component
 	{
-		UnityEngine.Object.Destroy (GameObject.Find ("spawner"));
-		foreach (Collider item in UnityEngine.Object.FindObjectsOfType<Collider> ()) {
-			if (item.gameObject.name.EndsWith ("(Clone)")) {
-				UnityEngine.Object.Destroy (item.gameObject);
-			}
+		Load (scene);
+		T spawner = Find<T> ("spawner");
+		UnityEngine.Object.Destroy (spawner.gameObject);
+		foreach (Collider item in Clones ()) {
+			UnityEngine.Object.Destroy (item.gameObject);
 		}
 		Loop.Frame ();
+		return spawner;
 	}
 
-	/// <summary>A copy of a scene's prefab in lane 1..5 at height y, left to fall for one frame.</summary>
+	/// <summary>The items that were dropped or spat, falling or rising.</summary>
+	protected static Collider[] Clones ()
+	{
+		return Array.FindAll (UnityEngine.Object.FindObjectsOfType<Collider> (), item => item.gameObject.name.EndsWith ("(Clone)"));
+	}
+
+	/// <summary>A copy of a scene's prefab in lane 1..5 at height y; it moves from the next frame.</summary>
 	protected static GameObject Drop (GameObject prefab, int lane, float y)
 	{
-		GameObject item = (GameObject)UnityEngine.Object.Instantiate (prefab, new Vector3 (2 * lane - 6, y, 0), Quaternion.identity);
-		Loop.Frame ();
-		return item;
+		return (GameObject)UnityEngine.Object.Instantiate (prefab, new Vector3 (2 * lane - 6, y, 0), Quaternion.identity);
 	}
 
 	protected static T Find<T> (string name) where T : Component
@@ -68,6 +73,11 @@ public abstract class Play
 	protected static string Texture (string name)
 	{
 		return GameObject.Find (name).renderer.material.mainTexture.name;
+	}
+
+	protected static string Sprite (GameObject shown)
+	{
+		return shown.GetComponent<SpriteRenderer> ().sprite.name;
 	}
 
 	protected static bool Shown (string name)
