@@ -80,6 +80,7 @@ public class TimeChallenge : MonoBehaviour
 		pauseCounter = 0;
 		fruitSpeed = 1;
 		score = 0;
+		streak = 0;
 		// Saved value 1 turns sound on and 0 turns it off; any other value leaves soundsOn as
 		// before.
 		soundCounter = PlayerPrefs.GetInt ("Sounds");
