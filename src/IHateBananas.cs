@@ -95,6 +95,7 @@ public class IHateBananas : MonoBehaviour
 		pauseCounter = 0;
 		fruitSpeed = 1.0f;
 		score = 0;
+		streak = 0;
 		// Missing key reads as 0, meaning sound off until a value is saved.
 		soundCounter = PlayerPrefs.GetInt("Sounds");
 		Instantiate(fade1,new Vector3(0,0,-11),Quaternion.identity);
