@@ -91,10 +91,12 @@ public class IAteTooMuch : MonoBehaviour
 		score = 0;
 		multiplier = 1;
 		multiplierCounter = 0;
+		streak = 0;
 		hippoPos = 3;
 		fruitSpeed = 1f;
 		canshoot = true;
 		pauseCounter = 1;
+		soundCounter = PlayerPrefs.GetInt ("Sounds");
 		// Position z = -11 places the fade in front of the rest of the scene.
 		Instantiate (fade1, new Vector3(0, 0, -11), Quaternion.identity);
 	}
