@@ -33,8 +33,7 @@ public class ArcadeTests : Play
 		Do ("wait 0.3");
 		Assert.Equal ("hippo1", Texture ("hippo"));
 		for (int i = 0; i < 10; i++) {
-			Drop (items [i % 5], 3, -3);
-			Do ("wait 0.02");
+			Meet (items [i % 5], 3, -3);
 		}
 		Do ("wait 0.02");
 		Assert.Equal (2, Arcade.multiplier);
@@ -60,26 +59,22 @@ public class ArcadeTests : Play
 		GameObject[] items = Quiet<ArcadeTrigger> ("Arcade").fruitList;
 		Arcade.streak = 7;
 		Arcade.multiplier = 3;
-		Drop (items [1], 1, -5);
-		Do ("wait 0.02");
+		Meet (items [1], 1, -5);
 		Assert.Equal (0, Arcade.streak);
 		Assert.Equal (1, Arcade.multiplier);
 		Assert.Equal (1, Arcade.waste);
 		for (int i = 0; i < 4; i++) {
-			Drop (items [1], 1, -5);
-			Do ("wait 0.02");
+			Meet (items [1], 1, -5);
 		}
 		Do ("wait 0.02");
 		Assert.Equal (2, Arcade.lives);
 		Assert.Equal (0, Arcade.waste);
 		Assert.Equal ("heart2", Texture ("heart"));
-		Drop (items [5], 1, -5);
-		Do ("wait 0.02");
+		Meet (items [5], 1, -5);
 		Assert.Equal (2, Arcade.lives);
 		Assert.Equal (0, Arcade.waste);
 		Arcade.streak = 4;
-		Drop (items [5], 3, -3);
-		Assert.Contains ("sound: yuck", Do ("wait 0.02"));
+		Assert.Contains ("sound: yuck", Meet (items [5], 3, -3));
 		Do ("wait 0.02");
 		Assert.Equal (1, Arcade.lives);
 		Assert.Equal (0, Arcade.streak);

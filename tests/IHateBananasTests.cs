@@ -25,19 +25,16 @@ public class IHateBananasTests : Play
 	{
 		BananasTrigger spawner = Quiet<BananasTrigger> ("IHateBananas");
 		IHateBananas.multiplierCounter = 0;
-		Drop (spawner.fruitList [0], 3, -3);
-		Assert.Contains ("sound: nom", Do ("wait 0.02"));
+		Assert.Contains ("sound: nom", Meet (spawner.fruitList [0], 3, -3));
 		Assert.Equal (1, IHateBananas.score);
 		Assert.Equal (1, IHateBananas.streak);
 		Assert.Equal (1.02f, IHateBananas.fruitSpeed, 4);
 		for (int i = 0; i < 10; i++) {
-			Drop (spawner.fruitList [i % 4], 3, -3);
-			Do ("wait 0.02");
+			Meet (spawner.fruitList [i % 4], 3, -3);
 		}
 		Do ("wait 0.02");
 		Assert.Equal (2, IHateBananas.multiplier);
-		Drop (spawner.fruitList [1], 1, -5);
-		Do ("wait 0.02");
+		Meet (spawner.fruitList [1], 1, -5);
 		Assert.Equal (0, IHateBananas.streak);
 		Assert.Equal (1, IHateBananas.multiplier);
 		Assert.Equal (3, IHateBananas.life);
@@ -47,8 +44,7 @@ public class IHateBananasTests : Play
 		Assert.Equal (2, IHateBananas.life);
 		Assert.Equal (0, IHateBananas.streak);
 		Assert.Equal ("heart2", Texture ("heart"));
-		Drop (spawner.banana, 1, -5);
-		Do ("wait 0.02");
+		Meet (spawner.banana, 1, -5);
 		Assert.Equal (2, IHateBananas.life);
 	}
 

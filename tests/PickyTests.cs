@@ -15,15 +15,13 @@ public class PickyTests : Play
 		Picky.goodFruit = 2;
 		Do ("wait 0.02");
 		Assert.Equal (new string[] { "fruit1fade", "fruit2", "fruit3fade", "fruit4fade", "fruit5fade" }, Shelf ());
-		Drop (items [1], 3, -3);
-		Assert.Contains ("sound: nom", Do ("wait 0.02"));
+		Assert.Contains ("sound: nom", Meet (items [1], 3, -3));
 		Assert.Equal (1, Picky.score);
 		Assert.Equal (1, Picky.streak);
 		Assert.InRange (Picky.goodFruit, 1, 5);
 		Picky.goodFruit = 1;
 		Picky.multiplier = 3;
-		Drop (items [4], 3, -3);
-		Assert.Contains ("sound: yuck", Do ("wait 0.02"));
+		Assert.Contains ("sound: yuck", Meet (items [4], 3, -3));
 		Assert.Equal (2, Picky.lives);
 		Assert.Equal (1, Picky.multiplier);
 		Assert.Equal (1, Picky.streak);
@@ -38,15 +36,13 @@ public class PickyTests : Play
 		Picky.multiplierCounter = 0;
 		for (int i = 0; i < 7; i++) {
 			Picky.goodFruit = 3;
-			Drop (items [2], 3, -3);
-			Do ("wait 0.02");
+			Meet (items [2], 3, -3);
 		}
 		Do ("wait 0.05");
 		Assert.Equal (2, Picky.multiplier);
 		Assert.Equal ("2", Text ("multiplierText"));
 		Picky.goodFruit = 3;
-		Drop (items [2], 3, -3);
-		Do ("wait 0.02");
+		Meet (items [2], 3, -3);
 		Assert.Equal (9, Picky.score);
 		Picky.multiplier = 5;
 		Picky.multiplierCounter = 7;
@@ -89,8 +85,7 @@ public class PickyTests : Play
 		Assert.Equal (6, Picky.goodFruit);
 		Assert.Equal (2, Picky.streak);
 		Assert.Equal (new string[] { "fruit1", "fruit2", "fruit3", "fruit4", "fruit5" }, Shelf ());
-		Drop (items [4], 3, -3);
-		Assert.Contains ("sound: nom", Do ("wait 0.02"));
+		Assert.Contains ("sound: nom", Meet (items [4], 3, -3));
 		Assert.Equal (1, Picky.score);
 		Assert.InRange (Picky.goodFruit, 1, 5);
 	}

@@ -60,6 +60,13 @@ public abstract class Play
 		return (GameObject)UnityEngine.Object.Instantiate (prefab, new Vector3 (2 * lane - 6, y, 0), Quaternion.identity);
 	}
 
+	/// <summary>Drops an item where it meets what lies there, and gives back what that frame printed.</summary>
+	protected string Meet (GameObject prefab, int lane, float y)
+	{
+		Drop (prefab, lane, y);
+		return Do ("wait 0.02");
+	}
+
 	protected static T Find<T> (string name) where T : Component
 	{
 		return GameObject.Find (name).GetComponent<T> ();

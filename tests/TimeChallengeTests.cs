@@ -35,30 +35,25 @@ public class TimeChallengeTests : Play
 		GameObject[] items = Quiet<TimeChallengeTrigger> ("TimeTrial").fruitList;
 		TimeChallenge.multiplierCounter = 0;
 		TimeChallenge.timer = 10;
-		Drop (items [0], 3, -3);
-		Assert.Contains ("sound: nom", Do ("wait 0.02"));
+		Assert.Contains ("sound: nom", Meet (items [0], 3, -3));
 		Assert.Equal (1, TimeChallenge.score);
 		Assert.Equal (1, TimeChallenge.streak);
 		Assert.Equal (1.02f, TimeChallenge.fruitSpeed, 4);
 		Assert.InRange (TimeChallenge.timer, 10, 10.02f);
-		Drop (items [5], 3, -3);
-		Do ("wait 0.02");
+		Meet (items [5], 3, -3);
 		Assert.InRange (TimeChallenge.timer, 9.5f, 9.53f);
 		Assert.Equal (2, TimeChallenge.score);
-		Drop (items [1], 1, -5);
-		Do ("wait 0.02");
+		Meet (items [1], 1, -5);
 		Assert.InRange (TimeChallenge.timer, 10.5f, 10.54f);
 		Assert.Equal (0, TimeChallenge.streak);
 		TimeChallenge.streak = 3;
 		TimeChallenge.multiplier = 2;
-		Drop (items [6], 3, -3);
-		Assert.Contains ("sound: yuck", Do ("wait 0.02"));
+		Assert.Contains ("sound: yuck", Meet (items [6], 3, -3));
 		Assert.InRange (TimeChallenge.timer, 13.5f, 13.56f);
 		Assert.Equal (0, TimeChallenge.streak);
 		Assert.Equal (1, TimeChallenge.multiplier);
 		for (int i = 0; i < 11; i++) {
-			Drop (items [i % 5], 3, -3);
-			Do ("wait 0.02");
+			Meet (items [i % 5], 3, -3);
 		}
 		Do ("wait 0.02");
 		Assert.Equal (2, TimeChallenge.multiplier);
