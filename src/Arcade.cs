@@ -89,6 +89,7 @@ public class Arcade : MonoBehaviour
 		hippoPos = 3;
 		waste = 0;
 		multiplier = 1;
+		multiplierCounter = 0;
 		gameOver = false;//make sure the game can over happen
 		// The game over screen moves in when any mode's flag is set, so the flags of the other
 		// modes are cleared here as well.

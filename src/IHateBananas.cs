@@ -84,6 +84,7 @@ public class IHateBananas : MonoBehaviour
 		life = 3;
 		hippoPos = 3;
 		multiplier = 1;
+		multiplierCounter = 0;
 		gameOver = false;
 		// Clears the game-over flags of the other modes too, since they are also statics and keep
 		// their values between scenes.

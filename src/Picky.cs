@@ -113,6 +113,7 @@ public class Picky : MonoBehaviour
 		
 		pauseCounter = 0;
 		multiplier = 1;
+		multiplierCounter = 0;
 		lives = 3;
 		hippoPos = 3;
 		streak = 0;

@@ -70,6 +70,7 @@ public class TimeChallenge : MonoBehaviour
 		timer = -4;
 		hippoPos = 3;
 		multiplier = 1;
+		multiplierCounter = 0;
 		gameOver = false;
 		// All mode flags are cleared because they are static and survive scene loads.
 		Arcade.gameOver = false;

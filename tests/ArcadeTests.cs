@@ -22,8 +22,6 @@ public class ArcadeTests : Play
 	public void CaughtFruitScoresTheMultiplierAndElevenInARowRaiseIt ()
 	{
 		GameObject[] items = Quiet<ArcadeTrigger> ("Arcade").fruitList;
-		// Start leaves the counter as the last run left it.
-		Arcade.multiplierCounter = 0;
 		Drop (items [0], 3, -3);
 		Assert.Contains ("sound: nom", Do ("wait 0.05"));
 		Assert.Equal (1, Arcade.score);

@@ -24,7 +24,6 @@ public class IHateBananasTests : Play
 	public void GoodFruitScoresAndABananaCostsALife ()
 	{
 		BananasTrigger spawner = Quiet<BananasTrigger> ("IHateBananas");
-		IHateBananas.multiplierCounter = 0;
 		Assert.Contains ("sound: nom", Meet (spawner.fruitList [0], 3, -3));
 		Assert.Equal (1, IHateBananas.score);
 		Assert.Equal (1, IHateBananas.streak);

@@ -58,6 +58,19 @@ public class ModesTests : Play
 		Assert.Contains ("scene: Menu", Do ("tap pauseButton", "tap pausebutton3", "wait 1"));
 	}
 
+	[Theory]
+	[InlineData ("Arcade", typeof(Arcade))]
+	[InlineData ("Picky", typeof(Picky))]
+	[InlineData ("TimeTrial", typeof(TimeChallenge))]
+	[InlineData ("IHateBananas", typeof(IHateBananas))]
+	public void ARunRetriedMidStreakCountsTowardsTheMultiplierAfresh (string scene, Type mode)
+	{
+		Load (scene);
+		SetStatic (mode, "multiplierCounter", 5);
+		Assert.Contains ("scene: " + scene, Do ("tap pauseButton", "tap pausebutton2", "wait 1"));
+		Assert.Equal (0, mode.GetField ("multiplierCounter").GetValue (null));
+	}
+
 	/// <summary>Each mode ends at no lives left, and the time challenge when its timer passes 40.</summary>
 	[Theory]
 	[InlineData ("Arcade", typeof(Arcade), "lives", 0, "Arcade HighScore", "highscoreText")]

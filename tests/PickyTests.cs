@@ -32,8 +32,6 @@ public class PickyTests : Play
 	public void SevenRightInARowRaiseTheMultiplierUpToFive ()
 	{
 		GameObject[] items = Quiet<PickyTrigger> ("Picky").fruitList;
-		// Start leaves the counter as the last run left it.
-		Picky.multiplierCounter = 0;
 		for (int i = 0; i < 7; i++) {
 			Picky.goodFruit = 3;
 			Meet (items [2], 3, -3);

@@ -33,7 +33,6 @@ public class TimeChallengeTests : Play
 	public void CatchesScoreAndMissesOrHazardsCostTime ()
 	{
 		GameObject[] items = Quiet<TimeChallengeTrigger> ("TimeTrial").fruitList;
-		TimeChallenge.multiplierCounter = 0;
 		TimeChallenge.timer = 10;
 		Assert.Contains ("sound: nom", Meet (items [0], 3, -3));
 		Assert.Equal (1, TimeChallenge.score);
