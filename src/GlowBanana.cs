@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Swaps this object's sprite by multiplier: fruit1 at the top multiplier of 5, fruit2 below it.
-/// Objects whose tag is not FruitOne to FruitFive are left unchanged.
+/// Swaps the sprite of this mode's good fruit (tag GoodFruit) by multiplier: fruit1 at the top
+/// multiplier of 5, fruit2 below it. Objects whose tag is not GoodFruit or FruitTwo to FruitFive
+/// are left unchanged.
 /// </summary>
 public class GlowBanana : MonoBehaviour 
 {
@@ -22,7 +23,7 @@ public class GlowBanana : MonoBehaviour
 		// Always refers to this same object, so the field set in the Inspector is overwritten.
 		fruit = gameObject;
 
-		if(gameObject.tag == "FruitOne")
+		if(gameObject.tag == "GoodFruit")
 		{
 			// Multiplier is capped at 5 elsewhere, so these two checks cover every value it can
 			// take.

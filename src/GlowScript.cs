@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Swaps the fruit sprite each frame between fruit1 and fruit2 depending on Arcade.multiplier, so
-/// the glow follows the Arcade mode multiplier rather than the IAteTooMuch one.
+/// Swaps the fruit sprite each frame between fruit1 and fruit2 depending on IAteTooMuch.multiplier,
+/// so the glow follows this mode's multiplier.
 /// </summary>
 public class GlowScript : MonoBehaviour
 {
@@ -21,43 +21,43 @@ public class GlowScript : MonoBehaviour
 		// All five tag branches do the same thing; an object whose tag is not one of the five
 		// Fruit tags keeps its sprite unchanged.
 		if (gameObject.tag == "FruitOne") {
-			if (Arcade.multiplier <= 1) {
+			if (IAteTooMuch.multiplier <= 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit1;
 			}
 			// A multiplier of 2 or more selects fruit2; 1 or less selects fruit1.
-			if (Arcade.multiplier > 1) {
+			if (IAteTooMuch.multiplier > 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit2;
 			}
 		}
 		if (gameObject.tag == "FruitTwo") {
-			if (Arcade.multiplier <= 1) {
+			if (IAteTooMuch.multiplier <= 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit1;
 			}
-			if (Arcade.multiplier > 1) {
+			if (IAteTooMuch.multiplier > 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit2;
 			}
 		}
 		if (gameObject.tag == "FruitThree") {
-			if (Arcade.multiplier <= 1) {
+			if (IAteTooMuch.multiplier <= 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit1;
 			}
-			if (Arcade.multiplier > 1) {
+			if (IAteTooMuch.multiplier > 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit2;
 			}
 		}
 		if (gameObject.tag == "FruitFour") {
-			if (Arcade.multiplier <= 1) {
+			if (IAteTooMuch.multiplier <= 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit1;
 			}
-			if (Arcade.multiplier > 1) {
+			if (IAteTooMuch.multiplier > 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit2;
 			}
 		}
 		if (gameObject.tag == "FruitFive") {
-			if (Arcade.multiplier <= 1) {
+			if (IAteTooMuch.multiplier <= 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit1;
 			}
-			if (Arcade.multiplier > 1) {
+			if (IAteTooMuch.multiplier > 1) {
 				fruit.GetComponent<SpriteRenderer> ().sprite = fruit2;
 			}
 		}

@@ -50,6 +50,20 @@ public class IAteTooMuchTests : Play
 	}
 
 	[Fact]
+	public void SpatFruitGlowsByThisModesMultiplierWhateverArcadesIs ()
+	{
+		Quiet<TooMuchTrigger> ("IAteTooMuch");
+		Arcade.multiplier = 3;
+		Do ("tap shoot", "wait 0.05");
+		GameObject fruit = Assert.Single (Clones ()).gameObject;
+		Assert.Equal ("fruit1", Sprite (fruit));
+		IAteTooMuch.multiplier = 2;
+		Arcade.multiplier = 1;
+		Do ("wait 0.02");
+		Assert.Equal ("fruit2", Sprite (fruit));
+	}
+
+	[Fact]
 	public void LeavesOnTheHippoOrAtTheBottomCostALife ()
 	{
 		TooMuchTrigger spawner = Quiet<TooMuchTrigger> ("IAteTooMuch");

@@ -48,6 +48,19 @@ public class IHateBananasTests : Play
 	}
 
 	[Fact]
+	public void FallingGoodFruitGlowsOnlyAtTheTopMultiplier ()
+	{
+		BananasTrigger spawner = Quiet<BananasTrigger> ("IHateBananas");
+		IHateBananas.multiplier = 5;
+		GameObject fruit = Drop (spawner.fruitList [2], 1, 2);
+		Do ("wait 0.05");
+		Assert.Equal ("fruit1", Sprite (fruit));
+		IHateBananas.multiplier = 4;
+		Do ("wait 0.02");
+		Assert.Equal ("fruit2", Sprite (fruit));
+	}
+
+	[Fact]
 	public void ExtraLifeCostsThirtyFiveStreakUpToFourAndANewRunStartsWithoutAStreak ()
 	{
 		IHateBananas.streak = 40;
