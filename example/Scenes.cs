@@ -5,7 +5,8 @@ using UnityEngine;
 /// <summary>
 /// Builds each scene's objects in code, read off the scripts. Art and sound are blank
 /// placeholders named after the field that holds them. Lanes are x = -4, -2, 0, 2, 4; items fall
-/// from y = 3 past the spawner's zone at y = 0 to the hippo at y = -3 and the Miss line at y = -5.
+/// from y = 3 past the spawner's zone at y = 0 (y = -2 in I Hate Bananas, so its rows come about 4
+/// apart) to the hippo at y = -3 and the Miss line at y = -5.
 /// Buttons and texts sit at spots of their own, right of the play area.
 /// </summary>
 public static class Scenes
@@ -79,6 +80,7 @@ public static class Scenes
 		case "IHateBananas":
 			Fill (Hippo<IHateBananas> ());
 			BananasTrigger rows = Spawner<BananasTrigger> ();
+			rows.transform.position = new Vector3 (0, -2, 0);
 			rows.fruitList = Fruits<BananasFruits, GlowBanana> ("GoodFruit", "GoodFruit", "GoodFruit", "GoodFruit");
 			rows.banana = Item<BananasHurts> ("BadThingOne");
 			Button ("share").AddComponent<BananaShare> ();

@@ -14,7 +14,7 @@ public class IHateBananasTests : Play
 		Assert.Single (row, item => item.gameObject.tag == "GoodFruit");
 		Assert.Equal (new float[] { -4, -2, 0, 2, 4 }, Array.ConvertAll (row, item => item.transform.position.x).OrderBy (x => x));
 		IHateBananas.fruitSpeed = 2;
-		Do ("wait 0.9");
+		Do ("wait 1.9");
 		Assert.Equal (5, Clones ().Length);
 		Do ("wait 0.2");
 		Assert.Equal (10, Clones ().Length);
