@@ -300,7 +300,7 @@ public class Arcade : MonoBehaviour
 			
 			if(Input.GetTouch(i).phase == TouchPhase.Began)
 			{
-				RaycastHit2D hit = Physics2D.Raycast(test, Input.GetTouch(i).position);
+				RaycastHit2D hit = Physics2D.Raycast(test, Vector2.zero);
 				if(hit.collider && hit.collider.gameObject == leftButton && paused == false && gameOver == false)
 				{
 					hippoPos -= 1;

@@ -32,7 +32,7 @@ public class ArcadeRules : MonoBehaviour {
 			// finger is the hit.
 			Vector2 test = Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position);
 			if(Input.GetTouch(i).phase == TouchPhase.Began){
-				RaycastHit2D hit = Physics2D.Raycast(test, Input.GetTouch(i).position);
+				RaycastHit2D hit = Physics2D.Raycast(test, Vector2.zero);
 				if(hit.collider && hit.collider.gameObject == tapButton)
 				{
 					Instantiate(fade2,new Vector3(16,0,-11),Quaternion.identity);

@@ -40,7 +40,7 @@ public class ArcadeShare : MonoBehaviour
 
             if (Input.GetTouch(i).phase == TouchPhase.Began)
             {
-                RaycastHit2D hit = Physics2D.Raycast(test, Input.GetTouch(i).position);
+                RaycastHit2D hit = Physics2D.Raycast(test, Vector2.zero);
                 if (hit.collider && hit.collider.gameObject == this.gameObject)//if touch happens on the object this script is applied to...
                 {
                     ShareOnFB();

@@ -38,7 +38,7 @@ public class BananaShare : MonoBehaviour {
 			if(Input.GetTouch(i).phase == TouchPhase.Began){
 				// The ray starts at the touch's world point, so a collider under the finger is hit
 				// whatever the direction argument is.
-				RaycastHit2D hit = Physics2D.Raycast(test, Input.GetTouch(i).position);
+				RaycastHit2D hit = Physics2D.Raycast(test, Vector2.zero);
 				if(hit.collider && hit.collider.gameObject == gameObject){
 					ShareOnFB();
 				}

@@ -237,7 +237,7 @@ public class IAteTooMuch : MonoBehaviour
 		for (int i = 0; i < Input.touchCount; i++) {
 			Vector2 test = (Vector2)Camera.main.ScreenToWorldPoint (Input.GetTouch (i).position);
 			if (Input.GetTouch (i).phase == TouchPhase.Began) {
-				RaycastHit2D hit = Physics2D.Raycast (test, Input.GetTouch (i).position);
+				RaycastHit2D hit = Physics2D.Raycast (test, Vector2.zero);
 				// A touch that hits no collider leaves hit.collider null, which makes every branch
 				// false.
 				if (hit.collider && hit.collider.gameObject == leftButton && !paused && !gameOver) {

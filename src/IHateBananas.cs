@@ -262,7 +262,7 @@ public class IHateBananas : MonoBehaviour
 		for(int i = 0; i < Input.touchCount; i++){
 			Vector2 test = Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position);
 			if(Input.GetTouch(i).phase == TouchPhase.Began){
-				RaycastHit2D hit = Physics2D.Raycast(test, Input.GetTouch(i).position);
+				RaycastHit2D hit = Physics2D.Raycast(test, Vector2.zero);
 				// Lane moves are ignored while paused or after game over; the retry and quit
 				// buttons stay active.
 				if(hit.collider && hit.collider.gameObject == leftButton && paused == false && gameOver == false)

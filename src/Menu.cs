@@ -149,9 +149,9 @@ public class Menu : MonoBehaviour {
 		if(Input.GetTouch(i).phase == TouchPhase.Began)
 		{
 			
-			// The ray starts at the touch's world point, so the collider under the finger is what
-			// gets hit; the direction argument matters little for that.
-			RaycastHit2D hit = Physics2D.Raycast(Test, Input.GetTouch(i).position);
+			// The ray starts at the touch's world point and has no direction, so only the collider
+			// under the finger is hit.
+			RaycastHit2D hit = Physics2D.Raycast(Test, Vector2.zero);
 			
 			if(hit.collider != null && hit.collider.gameObject == arcade)
 			{

@@ -772,7 +772,7 @@ public class Picky : MonoBehaviour
 				RaycastHit2D hit;
 				// The ray starts at the touch's world point, so a hit is the collider under the
 				// finger.
-				hit = Physics2D.Raycast(test, Input.GetTouch(i).position);
+				hit = Physics2D.Raycast(test, Vector2.zero);
 				if(hit.collider && hit.collider.gameObject == leftButton && paused == false && gameOver == false) 
 					{
 					hippoPos -=1;																// decrease to move left one lane

@@ -38,7 +38,7 @@ public class PickyShare : MonoBehaviour {
 				
 				// The hit test only checks whether the ray starts inside this object's 2D
 				// collider.
-				RaycastHit2D hit = Physics2D.Raycast(test, Input.GetTouch(i).position);
+				RaycastHit2D hit = Physics2D.Raycast(test, Vector2.zero);
 				
 				if(hit.collider && hit.collider.gameObject == this.gameObject){
 					

@@ -32,7 +32,7 @@ public class ShareOnFacebook : MonoBehaviour {
 			// dialog.
 			if (Input.GetTouch(i).phase == TouchPhase.Began) {
 				
-				RaycastHit2D hit = Physics2D.Raycast(test, Input.GetTouch(i).position);
+				RaycastHit2D hit = Physics2D.Raycast(test, Vector2.zero);
 				
 				if(hit.collider && hit.collider.gameObject == this.gameObject){
 					

@@ -419,7 +419,7 @@ public class TimeChallenge : MonoBehaviour
 			
 			if (Input.GetTouch (i).phase == TouchPhase.Began) {
 				
-				RaycastHit2D hit = Physics2D.Raycast (test, Input.GetTouch (i).position);
+				RaycastHit2D hit = Physics2D.Raycast (test, Vector2.zero);
 				
 				// Lane moves are blocked while paused or after game over; retry, quit and pause
 				// buttons still work.

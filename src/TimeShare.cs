@@ -29,7 +29,7 @@ public class TimeShare : MonoBehaviour {
 			Vector2 touchPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position);
 				
 			if (Input.GetTouch(i).phase == TouchPhase.Began){
-				RaycastHit2D hit2 = Physics2D.Raycast(touchPos, Input.GetTouch(i).position);
+				RaycastHit2D hit2 = Physics2D.Raycast(touchPos, Vector2.zero);
 					if (hit2.collider && hit2.collider.gameObject == this.gameObject){
 						ShareOnFB();
 					}

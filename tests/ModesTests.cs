@@ -71,6 +71,35 @@ public class ModesTests : Play
 		Assert.Equal (0, mode.GetField ("multiplierCounter").GetValue (null));
 	}
 
+	/// <summary>
+	/// A tap on empty ground just short of a button, on the line from the screen's corner through
+	/// it, presses nothing, in the menu, the rules and each mode.
+	/// </summary>
+	[Theory]
+	[InlineData ("Menu", "quitButton")]
+	[InlineData ("Menu", "share")]
+	[InlineData ("ArcadeRules", "tapButton")]
+	[InlineData ("Arcade", "quitButton")]
+	[InlineData ("Arcade", "share")]
+	[InlineData ("Picky", "quitButton")]
+	[InlineData ("Picky", "share")]
+	[InlineData ("TimeTrial", "quitButton")]
+	[InlineData ("TimeTrial", "share")]
+	[InlineData ("IHateBananas", "quitButton")]
+	[InlineData ("IHateBananas", "share")]
+	[InlineData ("IAteTooMuch", "quitButton")]
+	[InlineData ("IAteTooMuch", "share")]
+	public void ATapBesideAButtonDoesNotPressIt (string scene, string button)
+	{
+		Load (scene);
+		Vector3 at = At (button);
+		Loop.Tap (at * (1 - 0.8f / (float)Math.Sqrt (at.x * at.x + at.y * at.y)));
+		string tapped = Do ("wait 1.1");
+		Assert.Equal (scene, Loop.scene);
+		Assert.DoesNotContain ("url:", tapped);
+		Assert.False (Loop.quit);
+	}
+
 	/// <summary>Each mode ends at no lives left, and the time challenge when its timer passes 40.</summary>
 	[Theory]
 	[InlineData ("Arcade", typeof(Arcade), "lives", 0, "Arcade HighScore", "highscoreText")]
