@@ -471,13 +471,16 @@ public class TimeChallenge : MonoBehaviour
 				}
 				
 				// Spending a 20 streak pulls the bar back by 2.5, which is 5 seconds of running
-				// time.
+				// time; every bar turns gray and Update lights again those the timer still passes.
 				if (hit.collider && hit.collider.gameObject == minusTimeButton && streak >= 20) {
 					if (soundsOn) {
 						GetComponent<AudioSource> ().PlayOneShot (ding, 1f);	
 					}
 					timer -= 2.5f;
 					streak -= 20;
+					for (int b = 0; b < timeBars.Length; b++) {
+						timeBars [b].GetComponent<Renderer> ().material = gray;
+					}
 				}
 
 

@@ -76,5 +76,7 @@ public class TimeChallengeTests : Play
 		Assert.Contains ("sound: ding", Do ("tap minusTimeButton"));
 		Assert.InRange (TimeChallenge.timer, 7.5f, 7.54f);
 		Assert.Equal (0, TimeChallenge.streak);
+		Assert.Equal ("green", Bar (6));
+		Assert.Equal ("gray", Bar (7));
 	}
 }
